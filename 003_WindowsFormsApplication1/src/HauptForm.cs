@@ -409,7 +409,7 @@ namespace WindowsFormsApplication1
 			//
 			// RS232-Tab
 			//
-			this.RS232_ComNr = this.RS232_ComNrComboBox.SelectedIndex;
+			this.RS232_ComNr = this.RS232_ComNrComboBox.SelectedIndex + 1;
 			// An unknown index, such as -1, falls back to 19200 baud.
 			switch(this.RS232_BaudRateComboBox.SelectedIndex)
 			{

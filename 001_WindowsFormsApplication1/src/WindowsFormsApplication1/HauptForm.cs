@@ -2103,9 +2103,9 @@ namespace WindowsFormsApplication1
             LengthArray[0] = 10;
             OpTypeArray[0] = 2;              // 2=DB
             DBNrArray[0] = 21;
-            // The number of bytes added for each operand is taken from DBNrArray, giving 21 + 5 +
-            // 12 = 38 bytes in total.
-            for (int i = 0; i < DBNrArray[0]; i++)
+            // Each operand gets as many bytes as its length, giving 10 + 1 + 50 = 61 bytes in
+            // total.
+            for (int i = 0; i < LengthArray[0]; i++)
             {
                 ValuesToWrite.Add((byte)0x55);
             }
@@ -2114,7 +2114,7 @@ namespace WindowsFormsApplication1
             LengthArray[1] = 1;
             OpTypeArray[1] = 3;
             DBNrArray[1] = 5;
-            for (int i = 0; i < DBNrArray[1]; i++)
+            for (int i = 0; i < LengthArray[1]; i++)
             {
                 ValuesToWrite.Add((byte)0x66);
             }
@@ -2123,7 +2123,7 @@ namespace WindowsFormsApplication1
             LengthArray[2] = 50;
             OpTypeArray[2] = 2;              // 2=DB
             DBNrArray[2] = 12;
-            for (int i = 0; i < DBNrArray[2]; i++)
+            for (int i = 0; i < LengthArray[2]; i++)
             {
                 ValuesToWrite.Add((byte)0x77);
             }

@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+
+namespace WindowsFormsApplication1
+{
+    static class Program
+    {
+        /// <summary>
+        /// Visual styles and the text rendering default must be set before the first control is
+        /// created, that is, before HauptForm is constructed.
+        /// </summary>
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Application.Run(new HauptForm());
+        }
+    }
+}
