@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -43,6 +47,26 @@ namespace ComDrvS7.Tests
         protected string Meldung
         {
             get { return Feld<Label>("Meldung_Label").Text; }
+        }
+
+        protected static readonly Color Blinkfarbe = Color.LightBlue;
+
+        /// <summary>
+        /// The colours a button shows while the form's half-second timer runs, after one tick has
+        /// passed.
+        /// </summary>
+        protected HashSet<Color> Farben(string Button)
+        {
+            HashSet<Color> Gesehen = new HashSet<Color>();
+            Stopwatch Uhr = Stopwatch.StartNew();
+            while (Uhr.ElapsedMilliseconds < 1800)
+            {
+                Application.DoEvents();
+                if (Uhr.ElapsedMilliseconds > 600)
+                    Gesehen.Add(Feld<Button>(Button).BackColor);
+                Thread.Sleep(20);
+            }
+            return Gesehen;
         }
 
         public void Dispose()
