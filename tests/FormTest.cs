@@ -29,6 +29,28 @@ namespace ComDrvS7.Tests
             Form.Show();
         }
 
+        protected const int RS232 = 0, NETLINK = 1, TCP = 2, NETLINKPRO = 3, SIMATICNET = 4;
+        protected const string EINLEITUNG_OK = "Einleitung wurde erfolgreich ausgeführt.";
+
+        /// <summary>
+        /// Einleitung from a tab, with 127.0.0.1 in every IP box and the family boxes ticked.
+        /// </summary>
+        protected void Einleiten(int Tab, params string[] Familien)
+        {
+            Feld<TabControl>("VerbindungsWeg_TabControl").SelectedIndex = Tab;
+            foreach (string Box in new[] { "NetLink_IPAdr_TextBox", "TCP_IPAdr_TextBox", "NetLinkPro_IPAdr_TextBox" })
+                Tippen(Box, "127.0.0.1");
+            foreach (string Familie in Familien)
+                Feld<CheckBox>(Familie).Checked = true;
+            Klick("Einleitung_Button");
+        }
+
+        protected void Verbinden(params string[] Familien)
+        {
+            Einleiten(TCP, Familien);
+            Klick("KommuAufbau_Button");
+        }
+
         protected T Feld<T>(string Name)
         {
             return (T)typeof(TForm).GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);

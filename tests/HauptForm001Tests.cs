@@ -11,26 +11,6 @@ namespace ComDrvS7.Tests
     /// </summary>
     public class HauptForm001Tests : FormTest<HauptForm>
     {
-        const int RS232 = 0, NETLINK = 1, TCP = 2, NETLINKPRO = 3, SIMATICNET = 4;
-        const string EINLEITUNG_OK = "Einleitung wurde erfolgreich ausgeführt.";
-
-        void Einleiten(int Tab, params string[] Familien)
-        {
-            Reiter.SelectedIndex = Tab;
-            Tippen("NetLink_IPAdr_TextBox", "127.0.0.1");
-            Tippen("TCP_IPAdr_TextBox", "127.0.0.1");
-            Tippen("NetLinkPro_IPAdr_TextBox", "127.0.0.1");
-            foreach (string Familie in Familien)
-                Feld<CheckBox>(Familie).Checked = true;
-            Klick("Einleitung_Button");
-        }
-
-        void Verbinden(params string[] Familien)
-        {
-            Einleiten(TCP, Familien);
-            Klick("KommuAufbau_Button");
-        }
-
         void Aktion(int AktionArt)
         {
             Feld<ComboBox>("AktionsArtcomboBox").SelectedIndex = AktionArt;

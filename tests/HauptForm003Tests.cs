@@ -15,24 +15,6 @@ namespace ComDrvS7.Tests
     /// </summary>
     public class HauptForm003Tests : FormTest<HauptForm>
     {
-        const int RS232 = 0, NETLINK = 1, TCP = 2, NETLINKPRO = 3;
-        const string EINLEITUNG_OK = "Einleitung wurde erfolgreich ausgeführt.";
-
-        void Einleiten(int Tab)
-        {
-            Feld<TabControl>("VerbindungsWeg_TabControl").SelectedIndex = Tab;
-            Tippen("NetLink_IPAdr_TextBox", "127.0.0.1");
-            Tippen("TCP_IPAdr_TextBox", "127.0.0.1");
-            Tippen("NetLinkPro_IPAdr_TextBox", "127.0.0.1");
-            Klick("Einleitung_Button");
-        }
-
-        void Verbinden()
-        {
-            Einleiten(TCP);
-            Klick("KommuAufbau_Button");
-        }
-
         ComDrvS7V6 CPU
         {
             get { return (ComDrvS7V6)typeof(AltTreiber).GetField("Treiber", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Feld<AltTreiber>("MpiDLL")); }
