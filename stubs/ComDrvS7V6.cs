@@ -66,7 +66,7 @@ namespace MHJSW.ComDrvS7V6_Net
         /// Block types: 0 SDB (the hardware configuration), 1 OB, 2 FC, 3 FB, 4 DB. The names are
         /// also the first word of each line of a WLD file.
         /// </summary>
-        const int SDB = 0, DB = 4;
+        const int SDB = 0, OB = 1, DB = 4;
         static readonly string[] BausteinNamen = { "SDB", "OB", "FC", "FB", "DB" };
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace MHJSW.ComDrvS7V6_Net
         {
             // The CPU comes with a hardware configuration and an OB1.
             Bausteine[SDB][0] = new byte[0];
-            Bausteine[1][1] = new byte[0];
+            Bausteine[OB][1] = new byte[0];
         }
 
         static Bausteinliste[] NeueBausteine()
