@@ -320,14 +320,18 @@ namespace MHJSW.ComDrvS7V6_Net
 
         /// <summary>
         /// One operand of the mix calls: a DB operand is a word of DB DBNrOderBreite, any other
-        /// area is a value of DBNrOderBreite bytes (1, 2 or 4).
+        /// area is a value of DBNrOderBreite bytes (1, 2 or 4). Byte addresses reach up to 65535,
+        /// as in the other calls.
         /// </summary>
-        static ushort MixOperand(uint BereichNr, uint DBNrOderBreite, out byte Kennung, out ushort DBNr, out int Breite)
+        static ushort MixOperand(uint BereichNr, uint ByteAdresse, uint DBNrOderBreite, out byte Kennung, out int Adresse, out ushort DBNr, out int Breite)
         {
             Kennung = MixKennung(BereichNr);
+            Adresse = (int)Math.Min(ByteAdresse, ushort.MaxValue);
             DBNr = Kennung == 'D' ? (ushort)DBNrOderBreite : (ushort)0;
             Breite = Kennung == 'D' ? 2 : (int)DBNrOderBreite;
-            return Breite == 1 || Breite == 2 || Breite == 4 ? (ushort)0 : FEHLER_PARAMETER;
+            if (Breite != 1 && Breite != 2 && Breite != 4)
+                return FEHLER_PARAMETER;
+            return ByteAdresse > ushort.MaxValue ? FEHLER_ADRESSE : (ushort)0;
         }
 
         public bool MPI6_MixRead_2(uint[] Adressen, uint[] ByteAdressen, uint[] BereichNrn, uint[] DBNrOderBreite, ref uint[] Werte, ushort Anzahl, ref ushort Fehler)
@@ -338,10 +342,10 @@ namespace MHJSW.ComDrvS7V6_Net
             {
                 byte Kennung;
                 ushort DBNr;
-                int Breite;
+                int Adresse, Breite;
                 uint[] Wert = null;
-                Code = MixOperand(BereichNrn[i], DBNrOderBreite[i], out Kennung, out DBNr, out Breite);
-                if (Code == 0) Code = ByteAdressen[i] > ushort.MaxValue ? FEHLER_ADRESSE : LesenWerte(Kennung, DBNr, (int)ByteAdressen[i], 1, Breite, out Wert);
+                Code = MixOperand(BereichNrn[i], ByteAdressen[i], DBNrOderBreite[i], out Kennung, out Adresse, out DBNr, out Breite);
+                if (Code == 0) Code = LesenWerte(Kennung, DBNr, Adresse, 1, Breite, out Wert);
                 if (Code == 0) Gelesen[i] = Wert[0];
             }
             if (Code == 0) Werte = Gelesen;
@@ -355,9 +359,9 @@ namespace MHJSW.ComDrvS7V6_Net
             {
                 byte Kennung;
                 ushort DBNr;
-                int Breite;
-                Code = MixOperand(BereichNrn[i], DBNrOderBreite[i], out Kennung, out DBNr, out Breite);
-                if (Code == 0) Code = ByteAdressen[i] > ushort.MaxValue ? FEHLER_ADRESSE : SchreibenWerte(Kennung, DBNr, (int)ByteAdressen[i], Breite, new[] { Werte[i] }, 1);
+                int Adresse, Breite;
+                Code = MixOperand(BereichNrn[i], ByteAdressen[i], DBNrOderBreite[i], out Kennung, out Adresse, out DBNr, out Breite);
+                if (Code == 0) Code = SchreibenWerte(Kennung, DBNr, Adresse, Breite, new[] { Werte[i] }, 1);
             }
             return Ergebnis(Code, ref Fehler);
         }

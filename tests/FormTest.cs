@@ -37,7 +37,7 @@ namespace ComDrvS7.Tests
         /// </summary>
         protected void Einleiten(int Tab, params string[] Familien)
         {
-            Feld<TabControl>("VerbindungsWeg_TabControl").SelectedIndex = Tab;
+            Reiter.SelectedIndex = Tab;
             foreach (string Box in new[] { "NetLink_IPAdr_TextBox", "TCP_IPAdr_TextBox", "NetLinkPro_IPAdr_TextBox" })
                 Tippen(Box, "127.0.0.1");
             foreach (string Familie in Familien)
@@ -64,6 +64,11 @@ namespace ComDrvS7.Tests
         protected void Tippen(string Control, string Text)
         {
             Feld<Control>(Control).Text = Text;
+        }
+
+        protected TabControl Reiter
+        {
+            get { return Feld<TabControl>("VerbindungsWeg_TabControl"); }
         }
 
         protected string Meldung

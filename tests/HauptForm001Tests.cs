@@ -25,11 +25,6 @@ namespace ComDrvS7.Tests
             Feld<NumericUpDown>("AnzOpUpDown").Value = Anzahl;
         }
 
-        TabControl Reiter
-        {
-            get { return Feld<TabControl>("VerbindungsWeg_TabControl"); }
-        }
-
         string[] Liste
         {
             get { return Feld<ListBox>("StatusListBox").Items.Cast<string>().ToArray(); }

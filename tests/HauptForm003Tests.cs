@@ -45,7 +45,7 @@ namespace ComDrvS7.Tests
             Assert.Equal("Fehler: Die AG-MPI-Adresse und die PG-MPI-Adresse sind identisch!", Meldung);
 
             Feld<NumericUpDown>("RS232_PGMPI_NumericUpDown").Value = 0;
-            Feld<TabControl>("VerbindungsWeg_TabControl").SelectedIndex = NETLINKPRO;
+            Reiter.SelectedIndex = NETLINKPRO;
             Tippen("NetLinkPro_IPAdr_TextBox", "127.0.0");
             Klick("Einleitung_Button");
             Assert.Equal("Fehler: Die NetLink PRO-IP-Adresse ist ungültig!", Meldung);
