@@ -129,13 +129,15 @@ namespace ComDrvS7_PCPanel
             BereichNr = 0;
 
             // Reads 6 consecutive bytes starting at M-area offset 20. BereichNr 0 is passed as it
-            // is in every other read and write here. On failure a message box is shown on every
-            // tick, so a lost connection keeps raising dialogs until the link is closed.
+            // is in every other read and write here. On failure the timer pauses while the message
+            // box is open, so a lost connection raises one dialog at a time until the link is closed.
             ret = MpiDLL.MPI6_ReadByte(Kennung, DBNummer, ref TempArray, WordLen, BereichNr, ref Result);
             if (ret != true)
             {
                 MpiDLL.MPI6_GetDLLError(ref ErrorString, Result);	// die letzte Fehlermeldung im Klartext
+                dispatcherTimer.Stop();
                 MessageBox.Show("Fehler beim Lesen: " + ErrorString, MyAppNameStr);
+                dispatcherTimer.Start();
             }
             else
             {

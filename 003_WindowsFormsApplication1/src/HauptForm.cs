@@ -187,9 +187,8 @@ namespace WindowsFormsApplication1
 			TCPTabEinstellen();
             NetLinkProTabEinstellen();
             AktionGroupBoxEinstellen();
-			// This sets the control's position in keyboard tab order; the shown page remains the
-			// one the designer selected.
-			VerbindungsWeg_TabControl.TabIndex = 0;
+			// Shows the RS232 page first.
+			VerbindungsWeg_TabControl.SelectedIndex = VERBINDUNGSWEG_RS232_TABINDEX;
             String[] meldung = { "Dies ist ein Beispielprojekt des ComDrvS7 mit C#.", "Bitte wählen Sie zunächst den gewünschten Kommunikationsweg aus." };
             this.MeldeTextAusgeben( meldung, MELDUNG_TYP_INFO );
 		}
@@ -371,7 +370,7 @@ namespace WindowsFormsApplication1
 			this.RS232_ComNrComboBox.Items.Clear();
 			for(i=1; i<=10; i++)
 				this.RS232_ComNrComboBox.Items.Add("COM" + i.ToString());
-			this.RS232_ComNrComboBox.SelectedIndex = 0;
+			this.RS232_ComNrComboBox.SelectedIndex = this.RS232_ComNr - 1;
 
 			this.RS232_BaudRateComboBox.Items.Clear();
 			this.RS232_BaudRateComboBox.Items.Add("19200");
@@ -487,6 +486,13 @@ namespace WindowsFormsApplication1
 			if (e.TabPageIndex==VERBINDUNGSWEG_TCP_TABINDEX)
 			{
 				if (! TCPTabAuswerten())
+				{
+					e.Cancel = true;
+				}
+			}
+			if (e.TabPageIndex==VERBINDUNGSWEG_NETLINKPRO_TABINDEX)
+			{
+				if (! NetLinkProTabAuswerten())
 				{
 					e.Cancel = true;
 				}
@@ -661,12 +667,15 @@ namespace WindowsFormsApplication1
                 Pen p = new Pen(SystemColors.Control, RahmenBreite);
                 Rectangle r = new Rectangle(0, 0, this.AktionPictureBox.Width, this.AktionPictureBox.Height);
                 g.DrawRectangle(p, r);
+                p.Dispose();
             }else
             {
                 Pen p = new Pen(Color.LightBlue, RahmenBreite);
                 Rectangle r = new Rectangle(0, 0, this.AktionPictureBox.Width, this.AktionPictureBox.Height);
                 g.DrawRectangle(p, r);
+                p.Dispose();
             }
+            g.Dispose();
         }
 
         /// <summary>

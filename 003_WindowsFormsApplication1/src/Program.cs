@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace WindowsFormsApplication1
@@ -8,6 +9,7 @@ namespace WindowsFormsApplication1
         /// Visual styles and the text rendering default must be set before the first control is
         /// created, that is, before HauptForm is constructed.
         /// </summary>
+        [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();

@@ -95,7 +95,7 @@ namespace WindowsFormsApplication1
             NetLinkProTabEinstellen();
             AktionGroupBoxEinstellen();
 
-            VerbindungsWeg_TabControl.TabIndex = VERBINDUNGSWEG_RS232_TABINDEX;
+            VerbindungsWeg_TabControl.SelectedIndex = VERBINDUNGSWEG_RS232_TABINDEX;
             MeldeTextAusgeben(new string[] { "Dies ist ein Beispielprojekt des ComDrvS7 mit C#.",
                     "Bitte wählen Sie zunächst den gewünschten Kommunikationsweg aus." }, MELDUNG_TYP_INFO);
 
@@ -533,8 +533,8 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Same structure as NetLinkTabAuswerten, but for NetLink PRO. It is called only from
-        /// Einleitung, because the Deselecting handler does not cover this tab.
+        /// Same structure as NetLinkTabAuswerten, but for NetLink PRO. It is called from
+        /// Einleitung and from the Deselecting handler.
         /// </summary>
         private bool NetLinkProTabAuswerten()
         {
@@ -573,8 +573,7 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Rebuilds the NetLink PRO controls from the fields each time the tab is selected,
-        /// discarding unsaved edits on the tab.
+        /// Rebuilds the NetLink PRO controls from the fields each time the tab is selected.
         /// </summary>
         private bool NetLinkProTabEinstellen()
         {
@@ -631,8 +630,7 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
-        /// Rebuilds the RS232 controls. The COM box is always reset to COM1 rather than taken from
-        /// RS232_ComNr.
+        /// Rebuilds the RS232 controls. The COM box is taken from RS232_ComNr.
         /// </summary>
         private bool RS232TabEinstellen()
         {
@@ -643,7 +641,7 @@ namespace WindowsFormsApplication1
             // relies on this.
             for (i = 1; i <= 10; i++)
                 RS232_ComNrComboBox.Items.Add("COM" + i.ToString());
-            RS232_ComNrComboBox.SelectedIndex = 0;
+            RS232_ComNrComboBox.SelectedIndex = RS232_ComNr - 1;
 
             RS232_BaudRateComboBox.Items.Clear();
             RS232_BaudRateComboBox.Items.Add("19200");
@@ -778,7 +776,7 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// A failed validation cancels the change of tab, keeping the user on the faulty page.
-        /// NetLink PRO and Simatic-Net are not checked here, only during Einleitung.
+        /// Simatic-Net is not checked here, only during Einleitung.
         /// </summary>
         private void VerbindungsWeg_TabControl_Deselecting(object sender, TabControlCancelEventArgs e)
         {
@@ -801,6 +799,14 @@ namespace WindowsFormsApplication1
             if (e.TabPageIndex == VERBINDUNGSWEG_TCP_TABINDEX)
             {
                 if (!TCPTabAuswerten())
+                {
+                    e.Cancel = true;
+                }
+            }
+
+            if (e.TabPageIndex == VERBINDUNGSWEG_NETLINKPRO_TABINDEX)
+            {
+                if (!NetLinkProTabAuswerten())
                 {
                     e.Cancel = true;
                 }
@@ -983,13 +989,16 @@ namespace WindowsFormsApplication1
               Pen MyPen = new Pen(SystemColors.Control, PanelRahmenBreite);
               Rectangle MyRectangle = new Rectangle(0, 0, AktionPictureBox.Width, AktionPictureBox.Height);
               MyGraphics.DrawRectangle(MyPen, MyRectangle);
+              MyPen.Dispose();
           }
           else
           {
               Pen MyPen = new Pen(Color.LightBlue, PanelRahmenBreite);
               Rectangle MyRectangle = new Rectangle(0, 0, AktionPictureBox.Width, AktionPictureBox.Height);
               MyGraphics.DrawRectangle(MyPen, MyRectangle);
+              MyPen.Dispose();
           }
+          MyGraphics.Dispose();
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using MHJSW.ComDrvS7V6_Net;
 
@@ -10,6 +11,7 @@ namespace WindowsFormsApplication1
         /// Visual styles and the text rendering default must be set before the first control is
         /// created, that is, before HauptForm is constructed.
         /// </summary>
+        [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
