@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WindowsFormsApplication1;
 
 namespace WindowsFormsApplication1
 {
@@ -80,7 +79,7 @@ namespace WindowsFormsApplication1
             }
             // Receives the extra out value of Einleitung_RS232; it is not read afterwards.
             bool flag;
-            if (this.VerbindungsWeg_TabControl.SelectedIndex == 0)
+            if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_RS232_TABINDEX)
             {
                 if (!RS232TabAuswerten())
                 {
@@ -90,7 +89,7 @@ namespace WindowsFormsApplication1
                 // sets it except TCP/IP Direkt, which leaves it at its last value (2 at start).
                 this.MPIAdresseDerKommu = this.RS232_AGMPI;
             }
-            if (this.VerbindungsWeg_TabControl.SelectedIndex == 1)
+            if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_NETLINK_TABINDEX)
             {
                 if (!NetLinkTabAuswerten())
                 {
@@ -98,14 +97,14 @@ namespace WindowsFormsApplication1
                 }
                 this.MPIAdresseDerKommu = this.NetLink_AGMPI;
             }
-            if (this.VerbindungsWeg_TabControl.SelectedIndex == 2)
+            if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_TCP_TABINDEX)
             {
                 if (!this.TCPTabAuswerten())
                 {
                     return;
                 }
             }
-            else if (this.VerbindungsWeg_TabControl.SelectedIndex == 3)
+            else if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_NETLINKPRO_TABINDEX)
             {
                 if (!this.NetLinkProTabAuswerten())
                 {
@@ -113,7 +112,7 @@ namespace WindowsFormsApplication1
                 }
                 this.MPIAdresseDerKommu = this.NetLinkPro_AGMPI;
             }
-            if (this.VerbindungsWeg_TabControl.SelectedIndex == 2)
+            if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_TCP_TABINDEX)
             {
                 // Each branch resets the cursor itself before returning on error, because the
                 // reset at the end of the method is not reached then.
@@ -128,7 +127,7 @@ namespace WindowsFormsApplication1
                 this.MeldeTextAusgeben("Einleitung wurde erfolgreich ausgeführt.", MELDUNG_TYP_INFO);
                 this.MPI_EinleitungAusgefuehrt = true;
             }
-            if (this.VerbindungsWeg_TabControl.SelectedIndex == 1)
+            if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_NETLINK_TABINDEX)
             {
                 this.Cursor = Cursors.WaitCursor;
                 if (!this.MpiDLL.Einleitung_NetLink(this.NetLink_IPAdr, (byte)this.NetLink_PGMPI, (byte)this.NetLink_HSA, ref this.MPI_ErrorCode))
@@ -141,7 +140,7 @@ namespace WindowsFormsApplication1
                 this.MeldeTextAusgeben("Einleitung wurde erfolgreich ausgeführt.", MELDUNG_TYP_INFO);
                 this.MPI_EinleitungAusgefuehrt = true;
             }
-            if (this.VerbindungsWeg_TabControl.SelectedIndex == 0)
+            if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_RS232_TABINDEX)
             {
                 this.Cursor = Cursors.WaitCursor;
                 flag = false;
@@ -155,7 +154,7 @@ namespace WindowsFormsApplication1
                 this.MeldeTextAusgeben("Einleitung wurde erfolgreich ausgeführt.", MELDUNG_TYP_INFO);
                 this.MPI_EinleitungAusgefuehrt = true;
             }
-            if (this.VerbindungsWeg_TabControl.SelectedIndex == 3)
+            if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_NETLINKPRO_TABINDEX)
             {
                 this.Cursor = Cursors.WaitCursor;
                 if (!this.MpiDLL.Einleitung_NetLinkPro_TCP_AutoBaud(this.NetLinkPro_IPAdr, (byte)this.NetLinkPro_PGMPI, (byte)this.NetLinkPro_HSA, ref this.MPI_ErrorCode))
@@ -251,16 +250,16 @@ namespace WindowsFormsApplication1
             // previous value.
             switch (this.NetLink_HSA_ComboBox.SelectedIndex)
             {
-                case 0:
+                case ITEMINDEX_HSA_15:
                     this.NetLink_HSA = 15;
                     break;
-                case 1:
+                case ITEMINDEX_HSA_31:
                     this.NetLink_HSA = 31;
                     break;
-                case 2:
+                case ITEMINDEX_HSA_63:
                     this.NetLink_HSA = 63;
                     break;
-                case 3:
+                case ITEMINDEX_HSA_126:
                     this.NetLink_HSA = 126;
                     break;
             }
@@ -283,16 +282,16 @@ namespace WindowsFormsApplication1
             this.NetLinkPro_AGMPI = (int)this.NetLinkPro_AGAdr_NumericUpDown.Value;
             switch (this.NetLinkPro_HSA_ComboBox.SelectedIndex)
             {
-                case 0:
+                case ITEMINDEX_HSA_15:
                     this.NetLinkPro_HSA = 15;
                     break;
-                case 1:
+                case ITEMINDEX_HSA_31:
                     this.NetLinkPro_HSA = 31;
                     break;
-                case 2:
+                case ITEMINDEX_HSA_63:
                     this.NetLinkPro_HSA = 63;
                     break;
-                case 3:
+                case ITEMINDEX_HSA_126:
                     this.NetLinkPro_HSA = 126;
                     break;
             }
@@ -430,10 +429,10 @@ namespace WindowsFormsApplication1
 			// As with the other tabs, an index outside 0 to 3 keeps the previous HSA.
 			switch (this.RS232_HSAComboBox.SelectedIndex)
 			{
-				case 0: RS232_HSA = 15;break;
-				case 1: RS232_HSA = 31;break;
-				case 2: RS232_HSA = 63;break;
-				case 3: RS232_HSA = 126;break;
+				case ITEMINDEX_HSA_15: RS232_HSA = 15;break;
+				case ITEMINDEX_HSA_31: RS232_HSA = 31;break;
+				case ITEMINDEX_HSA_63: RS232_HSA = 63;break;
+				case ITEMINDEX_HSA_126: RS232_HSA = 126;break;
 			}
 
 			return true;
@@ -584,7 +583,7 @@ namespace WindowsFormsApplication1
 			// Kommunikation zur CPU aufbauen
 			//
 			this.Cursor = Cursors.WaitCursor;
-			// Success is judged by MPI_ErrorCode being non-zero, not by a return value, so the
+			// Success is judged by MPI_ErrorCode being zero, not by a return value, so the
 			// code must be zero after a good call.
 			this.MpiDLL.KommuZumAGAufbauen((byte)MPIAdresseDerKommu, ref this.MPI_ErrorCode);
 			if ( this.MPI_ErrorCode!=0 )
