@@ -78,7 +78,7 @@ namespace WindowsFormsApplication1
                 return;
             }
             // Receives the extra out value of Einleitung_RS232; it is not read afterwards.
-            bool flag;
+            bool MMCIdentNrEmpty;
             if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_RS232_TABINDEX)
             {
                 if (!RS232TabAuswerten())
@@ -143,8 +143,8 @@ namespace WindowsFormsApplication1
             if (this.VerbindungsWeg_TabControl.SelectedIndex == VERBINDUNGSWEG_RS232_TABINDEX)
             {
                 this.Cursor = Cursors.WaitCursor;
-                flag = false;
-                if (!this.MpiDLL.Einleitung_RS232(this.RS232_ComNr, this.RS232_Baudrate, (byte)this.RS232_PGMPI, (byte)this.RS232_HSA, ref flag, ref this.MPI_ErrorCode))
+                MMCIdentNrEmpty = false;
+                if (!this.MpiDLL.Einleitung_RS232(this.RS232_ComNr, this.RS232_Baudrate, (byte)this.RS232_PGMPI, (byte)this.RS232_HSA, ref MMCIdentNrEmpty, ref this.MPI_ErrorCode))
                 {
                     this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
                     this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -199,14 +199,14 @@ namespace WindowsFormsApplication1
 		private bool TCPTabAuswerten()
 		{
             this.TCP_SlotNr = (int)this.TCP_SlotNr_NumericUpDown.Value;
-            String s = String.Empty;
-            if (!this.TWUtil.IstKorrekteIPAdresse(this.TCP_IPAdr_TextBox.Text, ref s))
+            String CorrectIPAdress = String.Empty;
+            if (!this.TWUtil.IstKorrekteIPAdresse(this.TCP_IPAdr_TextBox.Text, ref CorrectIPAdress))
             {
                 this.MeldeTextAusgeben("Fehler: Die IP-Adresse der CPU ist ungültig!", MELDUNG_TYP_FEHLER);
                 return false;
             }
-            this.TCP_IPAdr_TextBox.Text = s;
-            this.TCP_IPAdr = s;
+            this.TCP_IPAdr_TextBox.Text = CorrectIPAdress;
+            this.TCP_IPAdr = CorrectIPAdress;
             return true;
 		}
 		
@@ -263,16 +263,16 @@ namespace WindowsFormsApplication1
                     this.NetLink_HSA = 126;
                     break;
             }
-            String s = String.Empty;
-            // On success s holds the address as returned by IstKorrekteIPAdresse; it is written
-            // back to the box and to the field that the initialisation uses.
-            if (!this.TWUtil.IstKorrekteIPAdresse(this.NetLink_IPAdr_TextBox.Text, ref s))
+            String CorrectIPAdress = String.Empty;
+            // On success CorrectIPAdress holds the address as returned by IstKorrekteIPAdresse; it is
+            // written back to the box and to the field that the initialisation uses.
+            if (!this.TWUtil.IstKorrekteIPAdresse(this.NetLink_IPAdr_TextBox.Text, ref CorrectIPAdress))
             {
                 this.MeldeTextAusgeben("Fehler: Die NetLink-IP-Adresse ist ungültig!", MELDUNG_TYP_FEHLER);
                 return false;
             }
-            this.NetLink_IPAdr_TextBox.Text = s;
-            this.NetLink_IPAdr = s;
+            this.NetLink_IPAdr_TextBox.Text = CorrectIPAdress;
+            this.NetLink_IPAdr = CorrectIPAdress;
             return true;
         }
 
@@ -295,14 +295,14 @@ namespace WindowsFormsApplication1
                     this.NetLinkPro_HSA = 126;
                     break;
             }
-            String s = String.Empty;
-            if (!this.TWUtil.IstKorrekteIPAdresse(this.NetLinkPro_IPAdr_TextBox.Text, ref s))
+            String CorrectIPAdress = String.Empty;
+            if (!this.TWUtil.IstKorrekteIPAdresse(this.NetLinkPro_IPAdr_TextBox.Text, ref CorrectIPAdress))
             {
                 this.MeldeTextAusgeben("Fehler: Die NetLink PRO-IP-Adresse ist ungültig!", MELDUNG_TYP_FEHLER);
                 return false;
             }
-            this.NetLinkPro_IPAdr_TextBox.Text = s;
-            this.NetLinkPro_IPAdr = s;
+            this.NetLinkPro_IPAdr_TextBox.Text = CorrectIPAdress;
+            this.NetLinkPro_IPAdr = CorrectIPAdress;
             return true;
         }
 
@@ -732,7 +732,7 @@ namespace WindowsFormsApplication1
         /// </summary>
         void Aktion_BestellNr_Button_Click(object sender, EventArgs e)
         {
-            String mNr, s;
+            String BestellNrCPU, MeldungText;
             //
             // Kommunikation zur CPU aufgebaut ?
             //
@@ -742,27 +742,27 @@ namespace WindowsFormsApplication1
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
-            mNr = String.Empty;
-            if (!this.MpiDLL.GetBestellNrCPU(ref mNr, ref this.MPI_ErrorCode))
+            BestellNrCPU = String.Empty;
+            if (!this.MpiDLL.GetBestellNrCPU(ref BestellNrCPU, ref this.MPI_ErrorCode))
             {
                 this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
                 this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
                 this.Cursor = Cursors.Default;
                 return;
             }
-            s = "Die Bestellnummer der CPU lautet: " + mNr;
-            this.MeldeTextAusgeben(s, MELDUNG_TYP_INFO);
+            MeldungText = "Die Bestellnummer der CPU lautet: " + BestellNrCPU;
+            this.MeldeTextAusgeben(MeldungText, MELDUNG_TYP_INFO);
             this.Cursor = Cursors.Default;
         }
 
         /// <summary>
-        /// Asks the CPU for its number of data blocks; anz is set to 0 before the call and filled
-        /// by it.
+        /// Asks the CPU for its number of data blocks; AnzahlDBs is set to 0 before the call and
+        /// filled by it.
         /// </summary>
         void Aktion_AnzDBs_Button_Click(object sender, EventArgs e)
         {
-            int anz;
-            String s;
+            int AnzahlDBs;
+            String MeldungText;
             //
             // Kommunikation zur CPU aufgebaut ?
             //
@@ -772,16 +772,16 @@ namespace WindowsFormsApplication1
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
-            anz = 0;
-            if (!this.MpiDLL.GetAnzahlDB(ref anz, ref this.MPI_ErrorCode))
+            AnzahlDBs = 0;
+            if (!this.MpiDLL.GetAnzahlDB(ref AnzahlDBs, ref this.MPI_ErrorCode))
             {
                 this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
                 this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
                 this.Cursor = Cursors.Default;
                 return;
             }
-            s = "In der CPU befinden sich " + anz.ToString() + " DBs";
-            this.MeldeTextAusgeben(s, MELDUNG_TYP_INFO);
+            MeldungText = "In der CPU befinden sich " + AnzahlDBs.ToString() + " DBs";
+            this.MeldeTextAusgeben(MeldungText, MELDUNG_TYP_INFO);
             this.Cursor = Cursors.Default;
         }
 
@@ -797,17 +797,17 @@ namespace WindowsFormsApplication1
 		/// </summary>
 		public  void Aktion_ByteLesen_ButtonTextEinstellen()
 		{
-			String s = String.Empty;
+			String LeseMenuePunktText = String.Empty;
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Eingang"))
-				s = "EB" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
+				LeseMenuePunktText = "EB" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Ausgang"))
-				s = "AB" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
+				LeseMenuePunktText = "AB" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Merker"))
-				s = "MB" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
+				LeseMenuePunktText = "MB" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("DB"))
-				s = "DB" + this.Aktion_ByteLesen_DBNr_NumericUpDown.Value.ToString() + ".DBB"
+				LeseMenuePunktText = "DB" + this.Aktion_ByteLesen_DBNr_NumericUpDown.Value.ToString() + ".DBB"
 					+ this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
-			this.Aktion_ByteLesen_Button.Text = s;
+			this.Aktion_ByteLesen_Button.Text = LeseMenuePunktText;
 		}
 		
 		/// <summary>
@@ -816,17 +816,17 @@ namespace WindowsFormsApplication1
 		/// </summary>
 		public void Aktion_WortLesen_ButtonTextEinstellen()
 		{
-			String s = String.Empty;
+			String LeseMenuePunktText = String.Empty;
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Eingang"))
-				s = "EW" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
+				LeseMenuePunktText = "EW" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Ausgang"))
-				s = "AW" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
+				LeseMenuePunktText = "AW" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Merker"))
-				s = "MW" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
+				LeseMenuePunktText = "MW" + this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("DB"))
-				s = "DB" + this.Aktion_ByteLesen_DBNr_NumericUpDown.Value.ToString() + ".DBW"
+				LeseMenuePunktText = "DB" + this.Aktion_ByteLesen_DBNr_NumericUpDown.Value.ToString() + ".DBW"
 					+ this.Aktion_ByteLesen_Adresse_NumericUpDown.Value.ToString() + " lesen";
-			Aktion_WortLesen_Button.Text = s;
+			Aktion_WortLesen_Button.Text = LeseMenuePunktText;
 		}
 
 		void Aktion_ByteLesen_Adresse_NumericUpDown_ValueChanged(object sender, EventArgs e)
@@ -868,14 +868,14 @@ namespace WindowsFormsApplication1
 			// Byte lesen
 			//
 			//
-			byte[] d;
+			byte[] ByteBuffer;
 			//
 			// Eingang
 			//
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Eingang"))
 			{
-				d = new byte[1];
-				if (!this.MpiDLL.ReadEingangsByte((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref d, ref this.MPI_ErrorCode))
+				ByteBuffer = new byte[1];
+				if (!this.MpiDLL.ReadEingangsByte((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref ByteBuffer, ref this.MPI_ErrorCode))
 				{
 					this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
 					this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -885,7 +885,7 @@ namespace WindowsFormsApplication1
 				// {1} is used twice, as decimal and as two-digit hex; a byte of 200 shows as "200
 				// dez 0xC8 hex".
 				this.MeldeTextAusgeben(String.Format("Status EB{0}: {1} dez 0x{1:X02} hex",
-					Aktion_ByteLesen_Adresse_NumericUpDown.Value, d[0]), MELDUNG_TYP_INFO);
+					Aktion_ByteLesen_Adresse_NumericUpDown.Value, ByteBuffer[0]), MELDUNG_TYP_INFO);
 				this.Cursor = Cursors.Default;
 				return;
 			}
@@ -894,8 +894,8 @@ namespace WindowsFormsApplication1
 			//
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Ausgang"))
 			{
-				d = new byte[1];
-				if (!this.MpiDLL.ReadAusgangsByte((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref d, ref this.MPI_ErrorCode))
+				ByteBuffer = new byte[1];
+				if (!this.MpiDLL.ReadAusgangsByte((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref ByteBuffer, ref this.MPI_ErrorCode))
 				{
 					this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
 					this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -903,7 +903,7 @@ namespace WindowsFormsApplication1
 					return;
 				}
 				this.MeldeTextAusgeben(String.Format("Status AB{0}: {1} dez 0x{1:X02} hex",
-					Aktion_ByteLesen_Adresse_NumericUpDown.Value, d[0]), MELDUNG_TYP_INFO);
+					Aktion_ByteLesen_Adresse_NumericUpDown.Value, ByteBuffer[0]), MELDUNG_TYP_INFO);
 				this.Cursor = Cursors.Default;
 				return;
 			}
@@ -912,8 +912,8 @@ namespace WindowsFormsApplication1
 			//
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Merker"))
 			{
-				d = new byte[1];
-				if (!this.MpiDLL.ReadMerkerByte((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref d, ref this.MPI_ErrorCode))
+				ByteBuffer = new byte[1];
+				if (!this.MpiDLL.ReadMerkerByte((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref ByteBuffer, ref this.MPI_ErrorCode))
 				{
 					this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
 					this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -921,7 +921,7 @@ namespace WindowsFormsApplication1
 					return;
 				}
 				this.MeldeTextAusgeben(String.Format("Status MB{0}: {1} dez 0x{1:X02} hex",
-					Aktion_ByteLesen_Adresse_NumericUpDown.Value, d[0]), MELDUNG_TYP_INFO);
+					Aktion_ByteLesen_Adresse_NumericUpDown.Value, ByteBuffer[0]), MELDUNG_TYP_INFO);
 				this.Cursor = Cursors.Default;
 				return;
 			}
@@ -930,10 +930,10 @@ namespace WindowsFormsApplication1
 			//
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("DB"))
 			{
-				d = new byte[1];
+				ByteBuffer = new byte[1];
 				// For DBs the DB number is passed after the buffer, unlike the input, output and
 				// flag calls.
-				if (!this.MpiDLL.ReadDBByte((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref d, (ushort)this.Aktion_ByteLesen_DBNr_NumericUpDown.Value, ref this.MPI_ErrorCode))
+				if (!this.MpiDLL.ReadDBByte((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref ByteBuffer, (ushort)this.Aktion_ByteLesen_DBNr_NumericUpDown.Value, ref this.MPI_ErrorCode))
 				{
 					this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
 					this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -942,7 +942,7 @@ namespace WindowsFormsApplication1
 				}
 				this.MeldeTextAusgeben(String.Format("Status DB{0}.DBB{1}: {2} dez 0x{2:X02} hex",
 					Aktion_ByteLesen_DBNr_NumericUpDown.Value,
-					Aktion_ByteLesen_Adresse_NumericUpDown.Value, d[0]), MELDUNG_TYP_INFO);
+					Aktion_ByteLesen_Adresse_NumericUpDown.Value, ByteBuffer[0]), MELDUNG_TYP_INFO);
 				this.Cursor = Cursors.Default;
 				return;
 			}
@@ -969,14 +969,14 @@ namespace WindowsFormsApplication1
 			// Wort lesen
 			//
 			//
-			ushort[] d;
+			ushort[] Puffer;
 			//
 			// Eingang
 			//
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Eingang"))
 			{
-				d = new ushort[1];
-				if (!this.MpiDLL.ReadEingangsWort((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref d, ref this.MPI_ErrorCode))
+				Puffer = new ushort[1];
+				if (!this.MpiDLL.ReadEingangsWort((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref Puffer, ref this.MPI_ErrorCode))
 				{
 					this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
 					this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -985,7 +985,7 @@ namespace WindowsFormsApplication1
 				}
 				// X04 pads to four hex digits; a word of 4660 shows as "4660 dez 0x1234 hex".
 				this.MeldeTextAusgeben(String.Format("Status EW{0}: {1} dez 0x{1:X04} hex",
-					Aktion_ByteLesen_Adresse_NumericUpDown.Value, d[0]), MELDUNG_TYP_INFO);
+					Aktion_ByteLesen_Adresse_NumericUpDown.Value, Puffer[0]), MELDUNG_TYP_INFO);
 				this.Cursor = Cursors.Default;
 				return;
 			}
@@ -994,8 +994,8 @@ namespace WindowsFormsApplication1
 			//
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Ausgang"))
 			{
-				d = new ushort[1];
-				if (!this.MpiDLL.ReadAusgangsWort((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref d, ref this.MPI_ErrorCode))
+				Puffer = new ushort[1];
+				if (!this.MpiDLL.ReadAusgangsWort((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref Puffer, ref this.MPI_ErrorCode))
 				{
 					this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
 					this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -1003,7 +1003,7 @@ namespace WindowsFormsApplication1
 					return;
 				}
 				this.MeldeTextAusgeben(String.Format("Status AW{0}: {1} dez 0x{1:X04} hex",
-					Aktion_ByteLesen_Adresse_NumericUpDown.Value, d[0]), MELDUNG_TYP_INFO);
+					Aktion_ByteLesen_Adresse_NumericUpDown.Value, Puffer[0]), MELDUNG_TYP_INFO);
 				this.Cursor = Cursors.Default;
 				return;
 			}
@@ -1012,8 +1012,8 @@ namespace WindowsFormsApplication1
 			//
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("Merker"))
 			{
-				d = new ushort[1];
-				if (!this.MpiDLL.ReadMerkerWort((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref d, ref this.MPI_ErrorCode))
+				Puffer = new ushort[1];
+				if (!this.MpiDLL.ReadMerkerWort((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref Puffer, ref this.MPI_ErrorCode))
 				{
 					this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
 					this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -1021,7 +1021,7 @@ namespace WindowsFormsApplication1
 					return;
 				}
 				this.MeldeTextAusgeben(String.Format("Status MW{0}: {1} dez 0x{1:X04} hex",
-					Aktion_ByteLesen_Adresse_NumericUpDown.Value, d[0]), MELDUNG_TYP_INFO);
+					Aktion_ByteLesen_Adresse_NumericUpDown.Value, Puffer[0]), MELDUNG_TYP_INFO);
 				this.Cursor = Cursors.Default;
 				return;
 			}
@@ -1030,8 +1030,8 @@ namespace WindowsFormsApplication1
 			//
 			if (this.Aktion_ByteLesen_Operand_ComboBox.Text.Equals("DB"))
 			{
-				d = new ushort[1];
-				if (!this.MpiDLL.ReadDBWort((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref d, (ushort)this.Aktion_ByteLesen_DBNr_NumericUpDown.Value, ref this.MPI_ErrorCode))
+				Puffer = new ushort[1];
+				if (!this.MpiDLL.ReadDBWort((ushort)this.Aktion_ByteLesen_Adresse_NumericUpDown.Value, 1, ref Puffer, (ushort)this.Aktion_ByteLesen_DBNr_NumericUpDown.Value, ref this.MPI_ErrorCode))
 				{
 					this.MpiDLL.GetDLLError(ref this.MPI_ErrorStr, this.MPI_ErrorCode);
 					this.MeldeTextAusgeben(this.MPI_ErrorStr, MELDUNG_TYP_FEHLER);
@@ -1040,7 +1040,7 @@ namespace WindowsFormsApplication1
 				}
 				this.MeldeTextAusgeben(String.Format("Status DB{0}.DBW{1}: {2} dez 0x{2:X04} hex",
 					Aktion_ByteLesen_DBNr_NumericUpDown.Value,
-					Aktion_ByteLesen_Adresse_NumericUpDown.Value, d[0]), MELDUNG_TYP_INFO);
+					Aktion_ByteLesen_Adresse_NumericUpDown.Value, Puffer[0]), MELDUNG_TYP_INFO);
 				this.Cursor = Cursors.Default;
 				return;
 			}
