@@ -547,11 +547,11 @@ namespace WindowsFormsApplication1
 				// The action frame blinks only while both steps are done; otherwise it is forced
 				// back to the plain colour each tick.
 				this.AktionPictureBoxFarbeIstGrau = !this.AktionPictureBoxFarbeIstGrau;
-				this.AktionPictureBoxRahhmenZeichnen();
+				this.AktionPictureBoxRahmenZeichnen();
 			}else
 			{
 				this.AktionPictureBoxFarbeIstGrau = true;
-				this.AktionPictureBoxRahhmenZeichnen();
+				this.AktionPictureBoxRahmenZeichnen();
 			}
 
 			//
@@ -650,14 +650,14 @@ namespace WindowsFormsApplication1
         /// </summary>
         void AktionPictureBox_Paint(object sender, PaintEventArgs e)
         {
-            this.AktionPictureBoxRahhmenZeichnen();
+            this.AktionPictureBoxRahmenZeichnen();
         }
 
         /// <summary>
         /// Draws an 8-pixel frame around the whole picture box. AktionPictureBoxFarbeIstGrau picks
         /// between the system control colour and light blue.
         /// </summary>
-        private void AktionPictureBoxRahhmenZeichnen()
+        private void AktionPictureBoxRahmenZeichnen()
         {
             int RahmenBreite = 8;
             Graphics g = this.AktionPictureBox.CreateGraphics();

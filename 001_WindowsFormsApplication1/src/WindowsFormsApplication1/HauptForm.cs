@@ -858,14 +858,14 @@ namespace WindowsFormsApplication1
                 // Alternates the frame between light blue and the control colour on each tick,
                 // giving a one-second blink period.
                 AktionPictureBoxFarbeIstGrau = !AktionPictureBoxFarbeIstGrau;
-                AktionPictureBoxRahhmenZeichnen();
+                AktionPictureBoxRahmenZeichnen();
             }
             else
             {
                 // Forces grey whenever not fully connected, so that the frame stops blinking
                 // immediately after Beenden.
                 AktionPictureBoxFarbeIstGrau = true;
-                AktionPictureBoxRahhmenZeichnen();
+                AktionPictureBoxRahmenZeichnen();
             }
 
             if (MPI_EinleitungAusgefuehrt)
@@ -968,7 +968,7 @@ namespace WindowsFormsApplication1
         private void AktionPictureBox_Paint(object sender, PaintEventArgs e)
         {
                 
-          AktionPictureBoxRahhmenZeichnen();
+          AktionPictureBoxRahmenZeichnen();
 
         }
 
@@ -976,7 +976,7 @@ namespace WindowsFormsApplication1
         /// Draws through CreateGraphics, which is not retained. Any repaint erases the frame, so
         /// both the Paint handler and each timer tick redraw it.
         /// </summary>
-        private void AktionPictureBoxRahhmenZeichnen()
+        private void AktionPictureBoxRahmenZeichnen()
         {
           // An 8-pixel pen is centred on the rectangle edge, so about 4 pixels of the frame fall
           // outside the PictureBox and only the inner half is visible.
