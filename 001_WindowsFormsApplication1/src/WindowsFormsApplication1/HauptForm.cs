@@ -924,7 +924,7 @@ namespace WindowsFormsApplication1
         {
             if (!MPI_EinleitungAusgefuehrt)
             {
-                MeldeTextAusgeben("Es besteht keine Verbindung!", MELDUNG_TYP_INFO); ;
+                MeldeTextAusgeben("Es besteht keine Verbindung!", MELDUNG_TYP_INFO);
                 return;
             }
 
@@ -2116,7 +2116,7 @@ namespace WindowsFormsApplication1
             // total.
             for (int i = 0; i < LengthArray[0]; i++)
             {
-                ValuesToWrite.Add((byte)0x55);
+                ValuesToWrite.Add(0x55);
             }
 
             AdressArray[1] = 0x7101;
@@ -2125,7 +2125,7 @@ namespace WindowsFormsApplication1
             DBNrArray[1] = 5;
             for (int i = 0; i < LengthArray[1]; i++)
             {
-                ValuesToWrite.Add((byte)0x66);
+                ValuesToWrite.Add(0x66);
             }
 
             AdressArray[2] = 0x7101;
@@ -2134,7 +2134,7 @@ namespace WindowsFormsApplication1
             DBNrArray[2] = 12;
             for (int i = 0; i < LengthArray[2]; i++)
             {
-                ValuesToWrite.Add((byte)0x77);
+                ValuesToWrite.Add(0x77);
             }
 
             RetCode = MpiDLL.MPI6_MixWrite_ByteArray(AdressArray,
@@ -2182,8 +2182,7 @@ namespace WindowsFormsApplication1
             DBNrOrTimerOrCounterArray[1] = 4;
             ValueToWriteArray[1] = 0x12345678;
 
-            // 28929 is the same value as 0x7101.
-            AdressArray[2] = 28929;
+            AdressArray[2] = 0x7101;
             LengthArray[2] = 10;
             TypeArray[2] = 2;
             DBNrOrTimerOrCounterArray[2] = 2;
@@ -2274,7 +2273,6 @@ namespace WindowsFormsApplication1
                 return;
             }
 
-            MeldungText = string.Empty;
             if (CPURun) MeldungText = "Die CPU ist in RUN"; else MeldungText = "Die CPU ist in STOP";
 
             MeldeTextAusgeben(MeldungText, MELDUNG_TYP_INFO);
