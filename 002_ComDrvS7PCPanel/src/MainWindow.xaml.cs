@@ -112,26 +112,26 @@ namespace ComDrvS7_PCPanel
         private void WerteAusCPULesen()
         {
             byte            Kennung;
-            ushort          DBNummer;
+            ushort          ByteAdresse;
             bool            ret;
             string          ErrorString = null;
             byte[]          TempArray;          // Puffer-Array
-            ushort          WordLen;            // Anzahl der zu lesenden Bytes
+            ushort          VarAnz;             // Anzahl der zu lesenden Bytes
             ushort          Result;             // Fehlermeldungsnummer
             ushort          Tachowert;
             ushort          BereichNr;          // Nummer des anzusteuernden Speicherbereichs
             
             Kennung     = 0x4D;                 // D = 0x44, M = 0x4D, P = 0x50, E = 0x45, A = 0x41, T = 0x54 Z = 0x5A
-            DBNummer    = 20;
+            ByteAdresse = 20;
             TempArray   = new byte[6];
-            WordLen     = 6;
+            VarAnz      = 6;
             Result      = 0;
             BereichNr = 0;
 
             // Reads 6 consecutive bytes starting at M-area offset 20. BereichNr 0 is passed as it
             // is in every other read and write here. On failure the timer pauses while the message
             // box is open, so a lost connection raises one dialog at a time until the link is closed.
-            ret = MpiDLL.MPI6_ReadByte(Kennung, DBNummer, ref TempArray, WordLen, BereichNr, ref Result);
+            ret = MpiDLL.MPI6_ReadByte(Kennung, ByteAdresse, ref TempArray, VarAnz, BereichNr, ref Result);
             if (ret != true)
             {
                 MpiDLL.MPI6_GetDLLError(ref ErrorString, Result);	// die letzte Fehlermeldung im Klartext
@@ -285,7 +285,7 @@ namespace ComDrvS7_PCPanel
         {
             byte	BoolValue;
             byte 	Kennung;            // D = 0x44, M = 0x4D, P = 0x50, E = 0x45, A = 0x41
-            ushort 	DBNummer;
+            ushort 	ByteAdresse;
             byte	Position;           // 0..7, für Bit-Schreib
             ushort 	Result;             // Fehlermeldungsnummer
             ushort	VarAnz;             // Anzahl der zu schreibenden Bits
@@ -298,13 +298,13 @@ namespace ComDrvS7_PCPanel
 
             BoolValue   = Value;            // Aktueller Zustand des Buttons
             Kennung     = 0x4D;                 // D = 0x44, M = 0x4D, P = 0x50, E = 0x45, A = 0x41, T = 0x54 Z = 0x5A
-            DBNummer    = 20;
+            ByteAdresse = 20;
             Position    = 0;
             VarAnz      = 0;
             Result      = 0;
             // Writes a single bit at M-area byte offset 20, bit position 0. This is the same byte
             // that the status read starts from.
-            ret = MpiDLL.MPI6_WriteBit_2(Kennung, DBNummer, Position, BoolValue, VarAnz, ref Result);
+            ret = MpiDLL.MPI6_WriteBit_2(Kennung, ByteAdresse, Position, BoolValue, VarAnz, ref Result);
             if (ret != true)
             {
                 MpiDLL.MPI6_GetDLLError(ref ErrorString, Result);	// die letzte Fehlermeldung im Klartext
@@ -332,7 +332,7 @@ namespace ComDrvS7_PCPanel
         {
           byte[]	Value;          // Puffer
             byte 	Kennung;        // D = 0x44, M = 0x4D, P = 0x50, E = 0x45, A = 0x41
-            ushort 	DBNummer;
+            ushort 	ByteAdresse;
             ushort	VarAnz;         // Anzahl der zu schreibenden Bytes
             ushort 	Result;         // Fehlermeldungsnummer
             ushort 	BereichNr;      // Nummer des anzusteuernden Speicherbereichs
@@ -371,13 +371,13 @@ namespace ComDrvS7_PCPanel
                     break;
             }
             Kennung = 0x4D;
-            DBNummer = 21;
+            ByteAdresse = 21;
             VarAnz = 1;
             BereichNr = 0;
             Result = 0;
             // Writes one byte at M-area offset 21. This is inside the 6 bytes read back from
             // offset 20, so byte 1 of the read buffer reflects it.
-            ret = MpiDLL.MPI6_WriteByte(Kennung, DBNummer, Value, VarAnz, BereichNr, ref Result);
+            ret = MpiDLL.MPI6_WriteByte(Kennung, ByteAdresse, Value, VarAnz, BereichNr, ref Result);
             if (ret != true)
             {
                 MpiDLL.MPI6_GetDLLError(ref ErrorString, Result);	// die letzte Fehlermeldung im Klartext
@@ -396,7 +396,7 @@ namespace ComDrvS7_PCPanel
         {
             ushort[] 	ShortValue;      	// Puffer
             byte 		Kennung;            // D = 0x44, M = 0x4D, P = 0x50, E = 0x45, A = 0x41
-            ushort 		DBNummer;
+            ushort 		ByteAdresse;
             ushort 		VarAnz;           // Anzahl der zu schreibenden Wörter
             ushort 		Result;           // Fehlermeldungsnummer
             ushort		BereichNr;        // Nummer des anzusteuernden Speicherbereichs
@@ -412,13 +412,13 @@ namespace ComDrvS7_PCPanel
             // not map to their number.
             ShortValue[0] = (ushort)hVSlider.CurrentValue;	// Aktueller Wert des Reglers
             Kennung = 0x4D;
-            DBNummer = 22;
+            ByteAdresse = 22;
             BereichNr = 0;
             VarAnz = 1;
             Result = 0;
             // Writes one word at M-area offset 22. This overlaps read bytes 2 and 3, which are
             // shown on the tacho in high-byte-first order.
-            ret = MpiDLL.MPI6_WriteWord(Kennung, DBNummer, ShortValue, VarAnz, BereichNr, ref Result);
+            ret = MpiDLL.MPI6_WriteWord(Kennung, ByteAdresse, ShortValue, VarAnz, BereichNr, ref Result);
             if (ret != true)
             {
                 MpiDLL.MPI6_GetDLLError(ref ErrorString, Result);	// die letzte Fehlermeldung im Klartext
@@ -437,7 +437,7 @@ namespace ComDrvS7_PCPanel
         {
             byte[] 	ByteValue;       	// Puffer
             byte 	Kennung;            // D = 0x44, M = 0x4D, P = 0x50, E = 0x45, A = 0x41
-            ushort 	DBNummer;
+            ushort 	ByteAdresse;
             ushort 	VarAnz;           // Anzahl der zu schreibenden Bytes
             ushort 	Result;           // Fehlermeldungsnummer
             ushort	BereichNr;        // Nummer des anzusteuernden Speicherbereichs
@@ -453,13 +453,13 @@ namespace ComDrvS7_PCPanel
             // number.
             ByteValue[0] = (byte)roundSlider.CurrentValue;	// Aktueller Wert des Reglers
             Kennung = 0x4D;
-            DBNummer = 24;
+            ByteAdresse = 24;
             BereichNr = 0;
             VarAnz = 1;
             Result = 0;
             // Writes one byte at M-area offset 24, which is read back as byte 4 and drives the
             // round display and the warning light.
-            ret = MpiDLL.MPI6_WriteByte(Kennung, DBNummer, ByteValue, VarAnz, BereichNr, ref Result);
+            ret = MpiDLL.MPI6_WriteByte(Kennung, ByteAdresse, ByteValue, VarAnz, BereichNr, ref Result);
             if (ret != true)
             {
                 MpiDLL.MPI6_GetDLLError(ref ErrorString, Result);	// die letzte Fehlermeldung im Klartext
@@ -480,7 +480,7 @@ namespace ComDrvS7_PCPanel
         {
             byte	BoolValue;
             byte 	Kennung;            // D = 0x44, M = 0x4D, P = 0x50, E = 0x45, A = 0x41
-            ushort 	DBNummer;
+            ushort 	ByteAdresse;
             byte	Position;           // 0..7, für Bit-Schreib
             ushort 	Result;             // Fehlermeldungsnummer
             ushort	VarAnz;             // Anzahl der zu schreibenden Bits
@@ -495,11 +495,11 @@ namespace ComDrvS7_PCPanel
             // 1 map directly to a bit.
             BoolValue = (byte)slideSwitch.ButtonState;                    // Aktueller Wert des Schalters
             Kennung = 0x4D;                 // D = 0x44, M = 0x4D, P = 0x50, E = 0x45, A = 0x41
-            DBNummer = 25;
+            ByteAdresse = 25;
             Position = 0;
             VarAnz = 0;
             Result = 0;
-            ret = MpiDLL.MPI6_WriteBit_2(Kennung, DBNummer, Position, BoolValue, VarAnz, ref Result);
+            ret = MpiDLL.MPI6_WriteBit_2(Kennung, ByteAdresse, Position, BoolValue, VarAnz, ref Result);
             if (ret != true)
             {
                 MpiDLL.MPI6_GetDLLError(ref ErrorString, Result);	// die letzte Fehlermeldung im Klartext
